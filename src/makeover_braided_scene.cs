@@ -468,6 +468,7 @@ public class makeover_braided_scene : MonoBehaviour
             // This stage waits 7.1 s, not 7.05 s, before the sticks stop and fly off.
             yield return new WaitForSeconds(7.1f);
             evsanor_namespace.Config.play_sound("stick_s",0);          
+            GameObject.Find("p_sticksss").GetComponent<Animator>().enabled = false;
             GameObject.Find("perple_sticks_obj").GetComponent<Animator>().enabled = false;
             GameObject.Find("perple_sticks_obj").GetComponent<Animator>().Play("sticksss");
             // The sticks move to 5.16, 5.08, which sends them off to the side once braiding is

@@ -66,6 +66,7 @@ public class scene_tests
             Assert.False(button("blush_btn").enabled);
             run("perple_sticks", "wait 10");
             Assert.True(sprite("perple_hair_" + stage).enabled);
+            Assert.False(animator("p_sticksss").enabled);
         }
         Assert.True(button("blush_btn").enabled);
         Assert.Equal("sticksss", animator("perple_sticks_obj").state);
